@@ -12,14 +12,14 @@ namespace ExistPPS
         {
             try {
                 PackageManager pkgMgr = new PackageManager();
-                WindowsIdentity uidWin = WindowsIdentity.GetCurrent();
+                WindowsIdentity identity = WindowsIdentity.GetCurrent();
                 // Only packages for the current user's SID are searched.
-                IEnumerable<Package> pkgUI = pkgMgr.FindPackagesForUser(uidWin.User.ToString());
+                IEnumerable<Package> packages = pkgMgr.FindPackagesForUser(identity.User.ToString());
 
                 // When no package matches, nothing sets the exit code, so it stays at its default
                 // of 0.
-                if (pkgUI != null) {
-                    foreach (Package p in pkgUI)
+                if (packages != null) {
+                    foreach (Package p in packages)
                     {
                         // Both name and publisher must match, ignoring case, so a package with the
                         // same name from another publisher doesn't count.
