@@ -3,7 +3,7 @@
 set -u
 cd "$(dirname "$0")/.."
 dotnet build Program.slnx -v q --nologo -clp:ErrorsOnly || exit 1
-exe=001_ExistPPS/src/bin/Debug/net48/ExistPPS.exe
+exe=ExistPPS/bin/Debug/net48/ExistPPS.exe
 list=$(mktemp)
 sid=S-1-22-1-$(id -u)
 passed=0 failed=0
